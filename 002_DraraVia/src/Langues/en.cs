@@ -42,9 +42,8 @@ namespace DraraVia.Langues
             add("Centrer", "Center");
             add("A propos de", "About of");
             add("Personnalisation du fond d'écran", "Personalization of the wallpaper");
-            // The empty translation is returned as it stands, so this message shows as blank text;
-            // the original French carries the {0} placeholder for the error detail.
-            add("Erreur lors de l'initialisation de l'application:\n{0}\n\nL'application va se fermer.", "");           
+            // The {0} placeholder is kept so String.Format can insert the error detail.
+            add("Erreur lors de l'initialisation de l'application:\n{0}\n\nL'application va se fermer.", "Error while initializing the application:\n{0}\n\nThe application will close.");           
             add("Erreur d'initialisation", "Initialization error");
             add("Une version plus récente de ce logiciel existe.", "A more recent version of this software exists.");
             add("Voulez vous la télécharger?", "Download it?");
