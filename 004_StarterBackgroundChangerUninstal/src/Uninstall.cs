@@ -12,11 +12,11 @@ namespace StarterBackgroundChangerUninstall
             InitializeComponent();
             // The designer texts are the French source strings, which serve as lookup keys, so
             // they are translated only after InitializeComponent has set them.
-            LblDesinstallerContent.Text = lg._(LblDesinstallerContent.Text);
-            LblDesinstallerTitre.Text = lg._(LblDesinstallerTitre.Text);
-            LblReparerContent.Text = lg._(LblReparerContent.Text);
-            LblReparerTitre.Text = lg._(LblReparerTitre.Text);
-            Text = lg._(Text);
+            LblDesinstallerContent.Text = lg.Translate(LblDesinstallerContent.Text);
+            LblDesinstallerTitre.Text = lg.Translate(LblDesinstallerTitre.Text);
+            LblReparerContent.Text = lg.Translate(LblReparerContent.Text);
+            LblReparerTitre.Text = lg.Translate(LblReparerTitre.Text);
+            Text = lg.Translate(Text);
         }
         private void ElevateExec(string path, string param)
         {
@@ -40,7 +40,7 @@ namespace StarterBackgroundChangerUninstall
             }
             catch (Exception)
             {
-                MessageBox.Show(lg._("Impossible de réparer l'installation du programme. Retélécharger le programme d'installation."), lg._("Erreur d'exécution"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(lg.Translate("Impossible de réparer l'installation du programme. Retélécharger le programme d'installation."), lg.Translate("Erreur d'exécution"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -57,7 +57,7 @@ namespace StarterBackgroundChangerUninstall
             }
             catch (Exception)
             {
-                MessageBox.Show(lg._("Impossible de faire la désinstallation du logiciel."), lg._("Erreur d'exécution"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(lg.Translate("Impossible de faire la désinstallation du logiciel."), lg.Translate("Erreur d'exécution"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
