@@ -107,7 +107,7 @@ namespace Tests
             Assert.IsTrue(File.Exists(reduite));
 
             // A cached copy newer than the source is loaded instead of scaling the source again.
-            Dessiner(Path.Combine("ImgCache", "photo.png_100x100.png"), 100, 100, Color.Blue);
+            Dessiner(reduite, 100, 100, Color.Blue);
             File.SetLastWriteTimeUtc(source, DateTime.UtcNow.AddMinutes(-1));
             using (Bitmap jpg = new Bitmap(Transcoder(source, cache, 100, 100)))
                 Assert.Greater(jpg.GetPixel(50, 50).B, 200);

@@ -5,7 +5,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
 using System.Threading;
 using NUnit.Framework;
 using StarterBackgroundChangerUninstall;
