@@ -71,7 +71,7 @@ namespace DraraVia.Classes
 
             // RegDesk must be opened before the "currentBackground" default is set, because
             // getBackground reads "Wallpaper" from it.
-            RegDesk = Registry.CurrentUser.OpenSubKey("Control Panel").OpenSubKey("Desktop", RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryRights.ExecuteKey);
+            RegDesk = Registry.CurrentUser.OpenSubKey("Control Panel\\Desktop", RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryRights.ExecuteKey | RegistryRights.ChangePermissions);
             if (!RegApp.GetValueNames().Contains("currentBackground"))
             {
                 RegApp.SetValue("currentBackground", getBackground());
@@ -151,6 +151,7 @@ namespace DraraVia.Classes
                 subSecu.SetAccessRuleProtection(true, false);
                 subSecu.AddAccessRule(new RegistryAccessRule(EveryOneId, RegistryRights.FullControl, AccessControlType.Allow));
                 k.SetAccessControl(subSecu);
+                k.Close();
             }
             // The root key's security is written last. By then each subkey already carries its own
             // explicit Everyone rule, which it keeps once inheritance from the root is cut.
@@ -190,6 +191,7 @@ namespace DraraVia.Classes
                     subSecu.RemoveAccessRuleAll(rule);
                 }
                 k.SetAccessControl(subSecu);
+                k.Close();
             }
         }
 
@@ -233,7 +235,8 @@ namespace DraraVia.Classes
             /**
              * on prend le registery modifiable
              */
-            RegDesk = Registry.CurrentUser.OpenSubKey("Control Panel").OpenSubKey("Desktop", RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryRights.FullControl);
+            RegDesk.Close();
+            RegDesk = Registry.CurrentUser.OpenSubKey("Control Panel\\Desktop", RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryRights.FullControl);
 
             /*
              * Créer une image temporaire rien que pour ce fond d'écran
@@ -254,25 +257,26 @@ namespace DraraVia.Classes
                 if (OptimizeImage > 0)
                 {
                     // Création de l'Image
-                    Image im = new Image(bg);
-                    im.setCache(InitialUserPath + "\\ImgCache");
-                    // Base avec l'écran de plus grande taille
-                    Screen[] ListScreen = Screen.AllScreens;
-                    int height = 0;
-                    int width = 0;
-                    // Width and height are maximised separately, so they may come from different
-                    // screens. For example, 1920x1040 and 1280x1400 give 1920x1400.
-                    foreach (Screen s in ListScreen)
+                    using (Image im = new Image(bg))
                     {
-                        if (s.WorkingArea.Height > height)
-                            height = s.WorkingArea.Height;
-                        if (s.WorkingArea.Width > width)
-                            width = s.WorkingArea.Width;
+                        im.setCache(InitialUserPath + "\\ImgCache");
+                        // Base avec l'écran de plus grande taille
+                        Screen[] ListScreen = Screen.AllScreens;
+                        int height = 0;
+                        int width = 0;
+                        // Width and height are maximised separately, so they may come from different
+                        // screens. For example, 1920x1040 and 1280x1400 give 1920x1400.
+                        foreach (Screen s in ListScreen)
+                        {
+                            if (s.WorkingArea.Height > height)
+                                height = s.WorkingArea.Height;
+                            if (s.WorkingArea.Width > width)
+                                width = s.WorkingArea.Width;
+                        }
+                        // Transcodage
+                        im.OptimizeFor(width, height);
+                        im.EnregistrerJpg(transcoded, OptimizeImage);
                     }
-                    // Transcodage
-                    im.OptimizeFor(width, height);
-                    im.EnregistrerJpg(transcoded, OptimizeImage);
-                    im.Dispose();
                 }
                 else
                 {
@@ -300,8 +304,10 @@ namespace DraraVia.Classes
              */
             changeAccess();
             // Reopened with ExecuteKey, so later reads such as getBackground and getCurrentStyle
-            // use a read-only handle.
-            RegDesk = Registry.CurrentUser.OpenSubKey("Control Panel").OpenSubKey("Desktop", RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryRights.ExecuteKey);
+            // use a handle that cannot write values; ChangePermissions lets the next
+            // restoreAccess write the key's rules.
+            RegDesk.Close();
+            RegDesk = Registry.CurrentUser.OpenSubKey("Control Panel\\Desktop", RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryRights.ExecuteKey | RegistryRights.ChangePermissions);
         }
 
         /// <summary>
@@ -323,6 +329,7 @@ namespace DraraVia.Classes
         {
             RegistryKey RegColors = Registry.CurrentUser.OpenSubKey("Control Panel\\Colors");
             string BackgroundRgb = RegColors.GetValue("Background").ToString();
+            RegColors.Close();
             // The value is expected as three space-separated decimals, for example "58 110 165",
             // which gives RGB(58, 110, 165).
             string[] ColorRgb = BackgroundRgb.Split(' ');
