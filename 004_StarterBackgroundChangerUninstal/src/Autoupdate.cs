@@ -81,6 +81,11 @@ namespace StarterBackgroundChangerUninstall
                         Debug.Log("Download Finish");
                         if (e.Error == null && !e.Cancelled)
                             unzipFile();
+                        else
+                        {
+                            Debug.Log("Download failed: " + e.Error);
+                            this.ControlBox = true;
+                        }
                     });
 
                     Debug.Log("Dowload " + initialPathUri + " to " + localPathUri);
@@ -123,7 +128,7 @@ namespace StarterBackgroundChangerUninstall
                 DirectoryInfo di = new DirectoryInfo(tempUnZipFolder);
                 DirectoryInfo programDirectory = new DirectoryInfo(Application.StartupPath);
 
-                int oneStepCopy = (int)10 / di.GetFiles().Length;
+                int oneStepCopy = (int)10 / Math.Max(1, di.GetFiles().Length);
 
                 Debug.Log("Copy " + di.GetFiles().Length + " files");
                 //copy всех файлов папки в папку программы
@@ -140,6 +145,7 @@ namespace StarterBackgroundChangerUninstall
             catch (Exception ex)
             {
                 Debug.Log(ex.ToString());
+                throw;
             }
 
             System.Threading.Thread.Sleep(2000);
@@ -151,6 +157,9 @@ namespace StarterBackgroundChangerUninstall
             try
             {
                 this.ControlBox = true;
+                // A failed unzip or copy was logged by worker_DoWork: the install is not finished.
+                if (e.Error != null)
+                    return;
                 this.progress.Value = 100;
                 this.progress.Enabled = false;
                 Debug.Log("Install finished");

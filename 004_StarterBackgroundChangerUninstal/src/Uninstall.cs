@@ -18,7 +18,7 @@ namespace StarterBackgroundChangerUninstall
             LblReparerTitre.Text = lg.Translate(LblReparerTitre.Text);
             Text = lg.Translate(Text);
         }
-        private void ElevateExec(string path, string param)
+        private System.Diagnostics.Process ElevateExec(string path, string param)
         {
             System.Diagnostics.ProcessStartInfo procInfo = new System.Diagnostics.ProcessStartInfo();
             // The "runas" verb asks Windows for elevation through the shell; if the user declines,
@@ -26,7 +26,7 @@ namespace StarterBackgroundChangerUninstall
             procInfo.Verb = "runas";
             procInfo.FileName = path;
             procInfo.Arguments = param;
-            System.Diagnostics.Process.Start(procInfo);
+            return System.Diagnostics.Process.Start(procInfo);
         }
 
         private void BtnReparer_Click(object sender, EventArgs e)
@@ -48,9 +48,11 @@ namespace StarterBackgroundChangerUninstall
         {
             try
             {
-                ElevateExec(Application.StartupPath + "\\StarterBackgroundChanger.exe", "--uninstall");
+                System.Diagnostics.Process uninstaller = ElevateExec(Application.StartupPath + "\\StarterBackgroundChanger.exe", "--uninstall");
                 this.Close();
                 Dispose();
+                // The uninstaller runs from the program folder: it is deleted once it has exited.
+                uninstaller.WaitForExit();
                 // Recursive delete: removes the program folder together with all files and
                 // subfolders.
                 System.IO.Directory.Delete(Application.StartupPath, true);
