@@ -183,8 +183,9 @@ namespace Tests
                     }
                     Assert.IsTrue(window.ControlBox);
                     Assert.AreNotEqual(100, ((ProgressBar)window.Controls["progress"]).Value);
-                    StringAssert.Contains(served ? "InvalidDataException" : "Download failed: System.Net.WebException", File.ReadAllText(log));
-                    StringAssert.DoesNotContain("Install finished", File.ReadAllText(log));
+                    string logged = File.ReadAllText(log);
+                    StringAssert.Contains(served ? "InvalidDataException" : "Download failed: System.Net.WebException", logged);
+                    StringAssert.DoesNotContain("Install finished", logged);
                 }
             }
             finally
