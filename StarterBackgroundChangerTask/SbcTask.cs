@@ -77,12 +77,8 @@ namespace StarterBackgroundChangerTask
             long res;
             long.TryParse(str, out res);
             DateTime DtLastTimer = new DateTime(0) ;
-            String lastTick;
-            long lastTickL;
             if (BackSyst.RegApp.GetValueNames().Contains("LastTimeWhenWallpaperHasChange")){
-                lastTick = BackSyst.RegApp.GetValue("LastTimeWhenWallpaperHasChange").ToString();
-                lastTickL = long.Parse(lastTick);
-                DtLastTimer = new DateTime(lastTickL);
+                DtLastTimer = new DateTime(long.Parse(BackSyst.RegApp.GetValue("LastTimeWhenWallpaperHasChange").ToString()));
             }
             // currentTimer keeps the full delay, so later calls return it directly instead of the
             // shortened first interval.
@@ -145,7 +141,7 @@ namespace StarterBackgroundChangerTask
             }
             BackSyst.setOptimizerLevel = optimizerLevel;
             BackSyst.changeBackground(BgToSet);
-            currentBackground =(BgToSet);
+            currentBackground = BgToSet;
             // Stored as ticks so the next session can work out the time remaining.
             BackSyst.RegApp.SetValue("LastTimeWhenWallpaperHasChange",DateTime.Now.Ticks);
             SystemParametersInfo(SPI_SETDESKWALLPAPER, 0, null, SPIF_UPDATEINIFILE);

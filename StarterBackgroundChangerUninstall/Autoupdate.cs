@@ -128,7 +128,7 @@ namespace StarterBackgroundChangerUninstall
                 DirectoryInfo di = new DirectoryInfo(tempUnZipFolder);
                 DirectoryInfo programDirectory = new DirectoryInfo(Application.StartupPath);
 
-                int oneStepCopy = (int)10 / Math.Max(1, di.GetFiles().Length);
+                int oneStepCopy = 10 / Math.Max(1, di.GetFiles().Length);
 
                 Debug.Log("Copy " + di.GetFiles().Length + " files");
                 //copy всех файлов папки в папку программы
