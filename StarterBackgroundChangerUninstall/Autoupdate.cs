@@ -11,8 +11,8 @@ namespace StarterBackgroundChangerUninstall
 {
     public partial class Autoupdate : Form
     {
-        string initialPathUri = null;
-        string localPathUri = null;
+        string patchUri = null;
+        string localPath = null;
         WebClient webClient = null;
         string redirectUriAfterUpdate = null;
 
@@ -30,8 +30,8 @@ namespace StarterBackgroundChangerUninstall
             InitializeComponent();
             SchedulerStop();
 
-            this.initialPathUri = patchUri;
-            this.localPathUri = Path.GetTempFileName();
+            this.patchUri = patchUri;
+            this.localPath = Path.GetTempFileName();
             this.redirectUriAfterUpdate = redirectUriAfterUpdate; 
 
             Debug.Log("Initialize"); 
@@ -60,14 +60,14 @@ namespace StarterBackgroundChangerUninstall
         public void SchedulerStop()
         { 
             Debug.Log("Stop StarterBackgroundChanger");
-            Process[] ExistLookId = Process.GetProcessesByName("StarterBackgroundChanger");
-            for (int i = 0; i < ExistLookId.Length; i++)
-                ExistLookId[i].Kill();
+            Process[] processes = Process.GetProcessesByName("StarterBackgroundChanger");
+            for (int i = 0; i < processes.Length; i++)
+                processes[i].Kill();
 
             Debug.Log("Stop StarterBackgroundChangerTask");
-            ExistLookId = Process.GetProcessesByName("StarterBackgroundChangerTask");
-            for (int i = 0; i < ExistLookId.Length; i++)
-                ExistLookId[i].Kill();
+            processes = Process.GetProcessesByName("StarterBackgroundChangerTask");
+            for (int i = 0; i < processes.Length; i++)
+                processes[i].Kill();
         }
         public void DownloadFile()
         {
@@ -88,8 +88,8 @@ namespace StarterBackgroundChangerUninstall
                         }
                     });
 
-                    Debug.Log("Dowload " + initialPathUri + " to " + localPathUri);
-                    webClient.DownloadFileAsync(new Uri(this.initialPathUri), localPathUri);
+                    Debug.Log("Dowload " + patchUri + " to " + localPath);
+                    webClient.DownloadFileAsync(new Uri(this.patchUri), localPath);
                 }
             }
             catch (Exception e)
@@ -120,7 +120,7 @@ namespace StarterBackgroundChangerUninstall
                 string tempUnZipFolder = System.IO.Path.GetTempPath() + DateTime.Now.Ticks;
                 Debug.Log("Start Unzip to " + tempUnZipFolder);
 
-                System.IO.Compression.ZipFile.ExtractToDirectory(localPathUri, tempUnZipFolder);
+                System.IO.Compression.ZipFile.ExtractToDirectory(localPath, tempUnZipFolder);
 
                 worker.ReportProgress(5);
 

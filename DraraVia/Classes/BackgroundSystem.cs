@@ -281,8 +281,8 @@ namespace DraraVia.Classes
                 else
                 {
                     // simple copie du fichier
-                    Fichier redimagefile = new Fichier(bg);
-                    redimagefile.Copier(transcoded);
+                    Fichier bgFile = new Fichier(bg);
+                    bgFile.Copier(transcoded);
                 }
                 // From here on, the registry points at the copy in the user folder, not at the
                 // chosen file.

@@ -28,11 +28,11 @@ namespace DraraVia.Langues
         {
             try
             {
-                char[] seprateur = new char[] { '-' };
+                char[] separateur = new char[] { '-' };
                 try
                 {
                     string lang = Thread.CurrentThread.CurrentUICulture.Name;
-                    string[] l = lang.Split(seprateur);
+                    string[] l = lang.Split(separateur);
                     return l[0];
                 }
                 catch (Exception)
@@ -47,13 +47,13 @@ namespace DraraVia.Langues
                         // entry taken, split the same way as the culture name.
                         string[] l = (string[])rk.OpenSubKey("MuiCached").GetValue("MachinePreferredUILanguages");
                         string lang = l[0];
-                        string[] ll = lang.Split(seprateur);
+                        string[] ll = lang.Split(separateur);
                         return ll[0];
                     }
                     else
                     {
                         rk = Registry.CurrentUser.OpenSubKey("Control Panel\\International");
-                        string[] lang = rk.GetValue("LocaleName").ToString().Split(seprateur);
+                        string[] lang = rk.GetValue("LocaleName").ToString().Split(separateur);
                         return lang[0];
                     }
                 }
